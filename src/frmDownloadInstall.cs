@@ -101,7 +101,7 @@ namespace Neutron.Desktop.Instalar
 
 				var arquivoNome = Path.GetFileNameWithoutExtension(Application.ExecutablePath);
 				arquivoNome = arquivoNome.Replace("NeutronDesktop.", "");
-				if (arquivoNome.IndexOf("(") > 0) arquivoNome = arquivoNome.Substring(0, arquivoNome.IndexOf("("));
+				if (arquivoNome.IndexOf("(") > 0) arquivoNome = arquivoNome.Substring(0, arquivoNome.IndexOf("(")).Trim();
 				var arquivo = arquivoNome.Split('#');
 				if (arquivo != null && arquivo.Length == 3)
 				{

@@ -366,7 +366,7 @@ namespace Neutron.Desktop.Instalar
 					var infImpressora = new ProcessStartInfo();
 					infImpressora.WorkingDirectory = caminhoImpressora.Replace(".zip", "");
 					infImpressora.FileName = Path.Combine(caminhoImpressora.Replace(".zip", ""), "Setup.exe");
-					infImpressora.Arguments = "-s -c -d\\\"" + caminhoInstalacaoLocal + "\"";
+					infImpressora.Arguments = "-s -c -d\"" + caminhoInstalacaoLocal + "\"";
 					infImpressora.UseShellExecute = false;
 					infImpressora.RedirectStandardOutput = true;
 					infImpressora.RedirectStandardError = true;

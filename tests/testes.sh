@@ -5,7 +5,7 @@ set -u
 raiz=$(cd "$(dirname "$0")/.." && pwd)
 if [ -z "${TESTES_XVFB:-}" ]; then
 	dotnet build "$raiz/src" -nologo -v q || exit 1
-	TESTES_XVFB=1 exec xvfb-run -a -s "-screen 0 1024x768x24" bash "$0"
+	TESTES_XVFB=1 exec xvfb-run -a -s "-screen 0 1024x768x24 -noreset" bash "$0"
 fi
 unset XDG_DATA_HOME XDG_CONFIG_HOME
 binario="$raiz/src/bin/Debug/net48"

@@ -14,6 +14,7 @@ porta=$(python3 -c 'import socket; s = socket.socket(); s.bind(("127.0.0.1", 0))
 servidor="$raiz/stubs/servidor/neutron/instalar/ndesktop"
 endereco="NeutronDesktop.http#127.0.0.1#$porta.exe"
 instalacao="FENLEREN Imagem e Informação/Neutron Desktop"
+formulario='^::: Instalar Neutron Desktop :::$'
 bash "$raiz/stubs/servidor.sh" "$porta" > "$temp/servidor.log" 2>&1 &
 pidServidor=$!
 trap '[ $BASHPID = $$ ] || exit; kill $pidServidor; pkill -f "^mono .*NeutronDesktop"; rm -rf "$temp"' EXIT
@@ -43,7 +44,7 @@ esperarJanela() {
 
 # Clica no ponto (x, y) do formulário, em coordenadas do Designer, escalado ao tamanho real da janela
 clicar() {
-	esperarJanela '^::: Instalar Neutron Desktop :::$' || return 1
+	esperarJanela "$formulario" || return 1
 	eval "$(xdotool getwindowgeometry --shell "$janela")"
 	xdotool mousemove --window "$janela" $(($1 * WIDTH / 296)) $(($2 * HEIGHT / 396))
 	sleep 0.3
@@ -84,7 +85,7 @@ teste_inicio() {
 	iniciar inicio "NeutronDesktop.exe"
 	confirmar && confirmar && terminou && [ "$(pedidos)" = "$antes" ] || return 1
 	iniciar inicio2 "NeutronDesktop.http#127.0.0.1#$porta (2).exe"
-	esperarJanela '^::: Instalar Neutron Desktop :::$'
+	esperarJanela "$formulario"
 	encerrar
 	[ "$(pedidos)" -gt "$antes" ]
 }
@@ -102,7 +103,7 @@ teste_certificado() {
 	rm -rf /usr/share/.mono/certs/TrustedPublisher /usr/share/.mono/certs/AuthRoot
 	openssl pkcs12 -in "$servidor/dorlevik_assinarcodigo.pfx" -nokeys -passin pass:CERTIFICATE_PASSWORD_PLACEHOLDER | openssl x509 -outform der -out "$der"
 	iniciar certificado "$endereco"
-	esperarJanela '^::: Instalar Neutron Desktop :::$'
+	esperarJanela "$formulario"
 	encerrar
 	cmp "$der" /usr/share/.mono/certs/TrustedPublisher/*.cer && cmp "$der" /usr/share/.mono/certs/AuthRoot/*.cer
 }

@@ -335,6 +335,14 @@ namespace Neutron.Desktop.Instalar
 					iconesBaixados = true;
 					FinalizarInstalacao();
 				}
+				else if (e.Error != null)
+				{
+					//Apaga o arquivo incompleto, para que um novo clique o baixe de novo
+					if (baixandoServico) File.Delete(btnIniciar.Text == "Iniciar Instalação" ? caminhoServico : caminhoServicoUpdate);
+					if (baixandoImpressora) File.Delete(caminhoImpressora);
+					MessageBox.Show(e.Error.Message, "Instalar Neutron Desktop", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+					habilitarComponetes(true);
+				}
 			}
 			catch (Exception ex)
 			{
@@ -512,6 +520,7 @@ namespace Neutron.Desktop.Instalar
 					caminhoLogo = Path.Combine(caminhoLogo, Path.GetFileName(urlLogoCliente));
 					wc.DownloadFileAsync(new Uri(urlLogoCliente), caminhoLogo);
 				}
+				else iconesBaixados = true;
 			}
 			finally
 			{

@@ -123,12 +123,34 @@ teste_sem_impressora() {
 	[ ! -e "$pasta/.local/share/Neutron Desktop/NeutronImpressora" ] && logos && confs False
 }
 
+# Pasta com o Neutron Desktop já instalado, como o pacote do serviço o deixa
+instalado() {
+	mkdir "$temp/$1"
+	(cd "$temp/$1" && python3 -m zipfile -e "$servidor/Neutron.Desktop.Service.Setup.msi" .)
+}
+
+atualizado() { [ "$(cat "$pasta/$instalacao/Neutron Desktop.exe")" = "Neutron Desktop 2" ]; }
+
 teste_atualizacao() {
-	mkdir "$temp/atualizacao"
-	(cd "$temp/atualizacao" && python3 -m zipfile -e "$servidor/Neutron.Desktop.Service.Setup.msi" .)
+	instalado atualizacao
 	iniciar atualizacao "$endereco"
-	instalar || return 1
-	[ "$(cat "$pasta/$instalacao/Neutron Desktop.exe")" = "Neutron Desktop 2" ] && [ -f "$pasta/$instalacao/Neutron.Desktop.dll" ] && logos && confs True
+	instalar && atualizado && [ -f "$pasta/$instalacao/Neutron.Desktop.dll" ] && logos && confs True || return 1
+	# Sem a pasta Icones: conclui sem os logos
+	instalado semIcones
+	rm -r "$temp/semIcones/$instalacao/Icones"
+	iniciar semIcones "$endereco"
+	instalar && atualizado && confs True
+}
+
+# O servidor não tem o pacote: mensagem de erro, e um novo clique o baixa quando ele volta
+teste_falha_download() {
+	instalado falha
+	mv "$servidor/DesktopUpdate.zip" "$temp/"
+	iniciar falha "$endereco"
+	clicar 148 369 && confirmar
+	local mensagem=$?
+	mv "$temp/DesktopUpdate.zip" "$servidor/"
+	[ $mensagem = 0 ] && instalar && atualizado
 }
 
 teste_botao_desabilitado() {
@@ -143,7 +165,7 @@ teste_botao_desabilitado() {
 
 aprovados=0
 falhas=0
-for teste in ${TESTES:-teste_inicio teste_opcoes teste_certificado teste_instalacao teste_sem_impressora teste_atualizacao teste_botao_desabilitado}; do
+for teste in ${TESTES:-teste_inicio teste_opcoes teste_certificado teste_instalacao teste_sem_impressora teste_atualizacao teste_falha_download teste_botao_desabilitado}; do
 	if $teste; then
 		aprovados=$((aprovados + 1)); echo "ok $teste"
 	else

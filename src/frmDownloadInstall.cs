@@ -431,10 +431,10 @@ namespace Neutron.Desktop.Instalar
 
 					bwInstalar.ReportProgress(70, "Parando o processo do Neutron Desktop.");
 					var processosNeutronDeskop = Process.GetProcessesByName("Neutron Desktop");
-					if (processosNeutronDeskop.Length == 1)
+					foreach (var processoNeutronDeskop in processosNeutronDeskop)
 					{
-						processosNeutronDeskop[0].Kill();
-						processosNeutronDeskop[0].WaitForExit((int)timeout.TotalMilliseconds);
+						processoNeutronDeskop.Kill();
+						processoNeutronDeskop.WaitForExit((int)timeout.TotalMilliseconds);
 					}
 
 					bwInstalar.ReportProgress(75, "Substituido os arquivos na pasta de instalação.");
@@ -444,7 +444,7 @@ namespace Neutron.Desktop.Instalar
 						File.Copy(infCopiarArquivo, Path.Combine(caminhoInstalacaoLocal, Path.GetFileName(infCopiarArquivo)), true);
 					}
 
-					bwInstalar.ReportProgress(61, "Iniciando o serviço do Neutron Desktop.");
+					bwInstalar.ReportProgress(80, "Iniciando o serviço do Neutron Desktop.");
 					try
 					{
 						sc.Start();

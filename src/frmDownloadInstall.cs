@@ -54,9 +54,9 @@ namespace Neutron.Desktop.Instalar
 			{
 				if (Directory.Exists(caminhoInstalacaoLocal))
 				{
-					var riarquivos = Directory.GetFiles(caminhoInstalacaoLocal, "*.exe");
+					var arquivos = Directory.GetFiles(caminhoInstalacaoLocal, "*.exe");
 
-					if (riarquivos.Length > 0)
+					if (arquivos.Length > 0)
 					{
 						return true;
 					}
@@ -174,19 +174,19 @@ namespace Neutron.Desktop.Instalar
 			}
 		}
 
-		private void habilitarComponetes(bool v)
+		private void habilitarComponetes(bool habilitar)
 		{
-            btnIniciar.Enabled = v;
-            chcServico.Enabled = v;
-            chcImportar.Enabled = v;
-            chcAutoSystem.Enabled = v;
-            chcMerito.Enabled = v;
-            chcNevoeiro.Enabled = v;
-            chcPostoGestor.Enabled = v;
-            chcImpressora.Enabled = v;
-            chcEMSys.Enabled = v;
-			chcViaSoft.Enabled = v;
-			chcB2Clic.Enabled = v;
+            btnIniciar.Enabled = habilitar;
+            chcServico.Enabled = habilitar;
+            chcImportar.Enabled = habilitar;
+            chcAutoSystem.Enabled = habilitar;
+            chcMerito.Enabled = habilitar;
+            chcNevoeiro.Enabled = habilitar;
+            chcPostoGestor.Enabled = habilitar;
+            chcImpressora.Enabled = habilitar;
+            chcEMSys.Enabled = habilitar;
+			chcViaSoft.Enabled = habilitar;
+			chcB2Clic.Enabled = habilitar;
 		}
 
 		private void btnIniciar_Click(object sender, EventArgs e)

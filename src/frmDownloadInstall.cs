@@ -438,10 +438,10 @@ namespace Neutron.Desktop.Instalar
 					}
 
 					bwInstalar.ReportProgress(75, "Substituido os arquivos na pasta de instalação.");
-					string[] infCopiarArquivos = Directory.GetFiles(caminhoServicoUpdate.Replace(".zip", ""));
-					foreach (string infCopiarArquivo in infCopiarArquivos)
+					string[] arquivosAtualizacao = Directory.GetFiles(caminhoServicoUpdate.Replace(".zip", ""));
+					foreach (string arquivoAtualizacao in arquivosAtualizacao)
 					{
-						File.Copy(infCopiarArquivo, Path.Combine(caminhoInstalacaoLocal, Path.GetFileName(infCopiarArquivo)), true);
+						File.Copy(arquivoAtualizacao, Path.Combine(caminhoInstalacaoLocal, Path.GetFileName(arquivoAtualizacao)), true);
 					}
 
 					bwInstalar.ReportProgress(80, "Iniciando o serviço do Neutron Desktop.");
